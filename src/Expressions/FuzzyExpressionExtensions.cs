@@ -1,0 +1,45 @@
+namespace FuzzyLogic.Expressions
+{
+    /// <summary>
+    /// A fluent builder, for example A.Expr().And(B.Expr().Not()).Then(C).
+    /// </summary>
+    public static class FuzzyExpressionExtensions
+    {
+        /// <summary>
+        /// Any struct IConvertible type is accepted here. Only enum types work later, because
+        /// Enum.GetValues and the key conversion expect one.
+        /// </summary>
+        public static IFuzzyExpression Expr<T>(this T enumValue) where T : struct, System.IConvertible
+        {
+            return new FuzzyVariableExpression<T>(enumValue);
+        }
+
+        public static IFuzzyExpression And(this IFuzzyExpression exp, IFuzzyExpression other)
+        {
+            FuzzyAnd and = new FuzzyAnd(exp, other);
+            return and;
+        }
+
+        public static IFuzzyExpression Or(this IFuzzyExpression exp, IFuzzyExpression other)
+        {
+            FuzzyOr or = new FuzzyOr(exp, other);
+            return or;
+        }
+
+        public static IFuzzyExpression Not(this IFuzzyExpression exp)
+        {
+            FuzzyNot not = new FuzzyNot(exp);
+            return not;
+        }
+
+        /// <summary>
+        /// Builds the rule without evaluating anything. Evaluation happens later against a value
+        /// set.
+        /// </summary>
+        public static FuzzyRule<T> Then<T>(this IFuzzyExpression exp, T outputLinguisticVar) where T : struct, System.IConvertible
+        {
+            FuzzyRule<T> rule = new FuzzyRule<T>(outputLinguisticVar, exp);
+            return rule;
+        }
+    }
+}
