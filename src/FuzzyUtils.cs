@@ -6,7 +6,7 @@ namespace FuzzyLogic
     public static class FuzzyUtils
     {
         /// <summary>
-        /// The cache is filled here but never read or written by the shown code.
+        /// Keeps the answer of IsGenericParameterValid for each type it was asked about.
         /// </summary>
         private static Dictionary<Type, bool> _cachedParameters;
         static FuzzyUtils()
@@ -15,10 +15,20 @@ namespace FuzzyLogic
         }
 
         /// <summary>
-        /// Always returns true. Callers ignore the result, so this performs no check.
+        /// A category type is valid when it is an enum type. Callers ignore the result, so an
+        /// invalid type throws an ArgumentException.
         /// </summary>
         public static bool IsGenericParameterValid<T>() where T : struct, IConvertible
         {
+            Type type = typeof(T);
+            bool valid;
+            lock (_cachedParameters)
+            {
+                if (!_cachedParameters.TryGetValue(type, out valid))
+                    _cachedParameters[type] = valid = type.IsEnum;
+            }
+            if (!valid)
+                throw new ArgumentException(String.Format("{0} is not an enum type.", type));
             return true;
         }
 

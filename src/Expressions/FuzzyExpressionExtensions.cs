@@ -6,8 +6,8 @@ namespace FuzzyLogic.Expressions
     public static class FuzzyExpressionExtensions
     {
         /// <summary>
-        /// Any struct IConvertible type is accepted here. Only enum types work later, because
-        /// Enum.GetValues and the key conversion expect one.
+        /// Any struct IConvertible type is accepted here. A non-enum type is refused with an
+        /// ArgumentException when the expression is evaluated.
         /// </summary>
         public static IFuzzyExpression Expr<T>(this T enumValue) where T : struct, System.IConvertible
         {

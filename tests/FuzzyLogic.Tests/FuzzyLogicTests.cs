@@ -121,4 +121,12 @@ public class FuzzyLogicTests
         outOfRange.Set(new FuzzyValue<Temp>(Temp.Hot, 1.5f));
         Assert.Equal(0f, Temp.Hot.Expr().Not().Evaluate(outOfRange));
     }
+
+    [Fact]
+    public void NonEnumCategoryTypesAreRefused()
+    {
+        Assert.Equal(Temp.Hot, new FuzzyRule<Temp>(Temp.Hot, Temp.Hot.Expr()).OutputLinguisticVariable);
+        Assert.Throws<ArgumentException>(() => new FuzzyRule<int>(3, Temp.Hot.Expr()));
+        Assert.Throws<ArgumentException>(() => new FuzzyValueSet().Set(new FuzzyValue<int>()));
+    }
 }
