@@ -47,7 +47,7 @@ namespace FuzzyLogic.Utils
                 EnumKey other = (EnumKey)obj;
                 return Equals(other);
             }
-            else if (otherType == typeof(IEquatable<EnumKey>))
+            else if (obj is IEquatable<EnumKey>)
             {
                 IEquatable<EnumKey> other = (IEquatable<EnumKey>)obj;
                 return other.Equals(this);

@@ -129,4 +129,13 @@ public class FuzzyLogicTests
         Assert.Throws<ArgumentException>(() => new FuzzyRule<int>(3, Temp.Hot.Expr()));
         Assert.Throws<ArgumentException>(() => new FuzzyValueSet().Set(new FuzzyValue<int>()));
     }
+
+    [Fact]
+    public void TypedAndPlainEnumKeysOfOneValueAreEqualBothWays()
+    {
+        Assert.True(EnumKey.From(Temp.Hot).Equals((object)EnumKey<Temp>.From(Temp.Hot)));
+        Assert.True(EnumKey<Temp>.From(Temp.Hot).Equals((object)EnumKey.From(Temp.Hot)));
+        Assert.False(EnumKey.From(Temp.Hot).Equals((object)EnumKey<Temp>.From(Temp.Warm)));
+        Assert.False(EnumKey.From(Fan.Fast).Equals((object)EnumKey<Temp>.From(Temp.Hot)));
+    }
 }
