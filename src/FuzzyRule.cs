@@ -22,20 +22,18 @@ namespace FuzzyLogic
         {
             // The expression result is clamped to [0, 1] so a rule never outputs a degree outside
             // the fuzzy range, whatever the expression returns.
-            FuzzyValue<T> output = new FuzzyValue<T>()
+            return new FuzzyValue<T>()
             {
                 linguisticVariable = OutputLinguisticVariable,
                 membershipDegree = MathFz.Clamp01(Expression.Evaluate(set)),
             };
-            return output;
         }
 
         public override string ToString()
         {
             // Nested expressions print themselves, so a rule reads like "IF (A AND NOT(B)) THEN
             // C".
-            String s = String.Format("IF {0} THEN {1}", Expression, OutputLinguisticVariable);
-            return s;
+            return String.Format("IF {0} THEN {1}", Expression, OutputLinguisticVariable);
         }
     }
 }

@@ -62,8 +62,7 @@ namespace FuzzyLogic
                 // A category never set reads as degree 0 instead of throwing, so rules treat
                 // unknown inputs as "not a member".
                 _internalDictionary.TryGetValue(key, out membershipDegree);
-                FuzzyValue<T> value = new FuzzyValue<T>(linguisticVariable, membershipDegree);
-                return value;
+                return new FuzzyValue<T>(linguisticVariable, membershipDegree);
             }
         }
     }

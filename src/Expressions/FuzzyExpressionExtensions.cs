@@ -16,20 +16,17 @@ namespace FuzzyLogic.Expressions
 
         public static IFuzzyExpression And(this IFuzzyExpression exp, IFuzzyExpression other)
         {
-            FuzzyAnd and = new FuzzyAnd(exp, other);
-            return and;
+            return new FuzzyAnd(exp, other);
         }
 
         public static IFuzzyExpression Or(this IFuzzyExpression exp, IFuzzyExpression other)
         {
-            FuzzyOr or = new FuzzyOr(exp, other);
-            return or;
+            return new FuzzyOr(exp, other);
         }
 
         public static IFuzzyExpression Not(this IFuzzyExpression exp)
         {
-            FuzzyNot not = new FuzzyNot(exp);
-            return not;
+            return new FuzzyNot(exp);
         }
 
         /// <summary>
@@ -38,8 +35,7 @@ namespace FuzzyLogic.Expressions
         /// </summary>
         public static FuzzyRule<T> Then<T>(this IFuzzyExpression exp, T outputLinguisticVar) where T : struct, System.IConvertible
         {
-            FuzzyRule<T> rule = new FuzzyRule<T>(outputLinguisticVar, exp);
-            return rule;
+            return new FuzzyRule<T>(outputLinguisticVar, exp);
         }
     }
 }

@@ -21,8 +21,7 @@ namespace FuzzyLogic.Expressions
         {
             // The operand is clamped first, so the result always lies in [0, 1].
             float degreeA = MathFz.Clamp01(Expression.Evaluate(set));
-            float result = 1f - degreeA;
-            return result;
+            return 1f - degreeA;
         }
 
         public override string ToString()

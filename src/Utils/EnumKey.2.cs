@@ -27,8 +27,7 @@ namespace FuzzyLogic.Utils
 
         public static EnumKey<T> From(T value)
         {
-            EnumKey<T> key = new EnumKey<T>(value);
-            return key;
+            return new EnumKey<T>(value);
         }
 
         public bool Equals(EnumKey<T> other)
