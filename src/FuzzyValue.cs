@@ -23,11 +23,11 @@ namespace FuzzyLogic
         /// </summary>
         public bool Equals(FuzzyValue<T> other)
         {
-            int my = EnumInt32ToInt.Convert(linguisticVariable);
+            int myVar = EnumInt32ToInt.Convert(linguisticVariable);
             int otherVar = EnumInt32ToInt.Convert(other.linguisticVariable);
             // Degrees are compared exactly as floats, so 0.3 and a computed 0.30000001 are not
             // equal.
-            return my == otherVar && membershipDegree == other.membershipDegree;
+            return myVar == otherVar && membershipDegree == other.membershipDegree;
         }
 
         public override bool Equals(object obj)

@@ -20,8 +20,8 @@ namespace FuzzyLogic.Expressions
         public float Evaluate(FuzzyValueSet set)
         {
             // The operand is clamped first, so the result always lies in [0, 1].
-            float degreeA = MathFz.Clamp01(Expression.Evaluate(set));
-            return 1f - degreeA;
+            float degree = MathFz.Clamp01(Expression.Evaluate(set));
+            return 1f - degree;
         }
 
         public override string ToString()
